@@ -1,0 +1,102 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace SRU_Toolkit
+{
+    public class FirstRunWizard : Form
+    {
+        private IContainer components = null;
+        private Label label1;
+        private TextBox textBox1;
+        private Button button1;
+        private Button button2;
+        private FolderBrowserDialog folderBrowserDialog1;
+
+        public FirstRunWizard()
+        {
+            InitializeComponent();
+            Text = string.Format("{0} - Configuration Wizard", Properties.Resources.ProgramTitle);
+            textBox1.Text = Core.Settings.SupremeRulerDirectory;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            // browse for the game directory
+            folderBrowserDialog1.SelectedPath = textBox1.Text;
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+                textBox1.Text = folderBrowserDialog1.SelectedPath;
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            // The wizard stays open until an existing folder is chosen.
+            if (!Directory.Exists(textBox1.Text))
+            {
+                MessageBox.Show(string.Format("The folder \"{0}\" does not exist.", textBox1.Text), Text);
+                return;
+            }
+            Core.Settings.SupremeRulerDirectory = textBox1.Text;
+            Core.SaveXml(Properties.Resources.GlobalSettingsFilePath, Core.Settings);
+            Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            label1 = new Label();
+            textBox1 = new TextBox();
+            button1 = new Button();
+            button2 = new Button();
+            folderBrowserDialog1 = new FolderBrowserDialog();
+            SuspendLayout();
+            // label1
+            label1.AutoSize = true;
+            label1.Location = new Point(12, 15);
+            label1.Name = "label1";
+            label1.Text = "Game directory:";
+            // textBox1
+            textBox1.Location = new Point(12, 35);
+            textBox1.Name = "textBox1";
+            textBox1.Size = new Size(460, 20);
+            textBox1.TabIndex = 0;
+            // button1
+            button1.Location = new Point(478, 33);
+            button1.Name = "button1";
+            button1.Size = new Size(75, 23);
+            button1.TabIndex = 1;
+            button1.Text = "Browse";
+            button1.Click += new EventHandler(button1_Click);
+            // button2
+            button2.Location = new Point(478, 70);
+            button2.Name = "button2";
+            button2.Size = new Size(75, 23);
+            button2.TabIndex = 2;
+            button2.Text = "Finish";
+            button2.Click += new EventHandler(button2_Click);
+            // FirstRunWizard
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(565, 105);
+            Controls.Add(label1);
+            Controls.Add(textBox1);
+            Controls.Add(button1);
+            Controls.Add(button2);
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            Name = "FirstRunWizard";
+            StartPosition = FormStartPosition.CenterScreen;
+            ResumeLayout(false);
+            PerformLayout();
+        }
+    }
+}
