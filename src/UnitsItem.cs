@@ -265,7 +265,8 @@ namespace SRU_Toolkit
                             else if (j == 2)
                             {
                                 UnitId unitId;
-                                // The class is written as its number, and Blank as an empty cell.
+                                // The class is written as its number, and Blank or a class
+                                // that does not parse as an empty cell.
                                 if (Enum.TryParse(unit[j] as string, out unitId))
                                 {
                                     if (unitId == UnitId.Blank)
@@ -273,6 +274,8 @@ namespace SRU_Toolkit
                                     else
                                         sw.Write($"{(int) unitId},");
                                 }
+                                else
+                                    sw.Write(",");
                             }
                             else if (j == 23 || j == 24)
                             {
@@ -287,10 +290,9 @@ namespace SRU_Toolkit
                             else
                                 sw.Write($"{unit[j]},");
                         }
-                        // A row break follows each written row unless the row is last in the
-                        // table.
-                        if (i != UnitTable.Rows.Count - 1)
-                            sw.Write(Environment.NewLine);
+                        // Every unit row ends with a row break, so the &&RAWPROD line starts on
+                        // a line of its own.
+                        sw.Write(Environment.NewLine);
                     }
                 }
                 sw.WriteLine("&&RAWPROD,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,");
@@ -318,6 +320,8 @@ namespace SRU_Toolkit
                                     else
                                         sw.Write($"{(int) unitId},");
                                 }
+                                else
+                                    sw.Write(",");
                             }
                             else if (j == 23 || j == 24)
                             {
