@@ -163,6 +163,8 @@ namespace SRU_Toolkit
 
             // now, load the units
             Units = new UnitsItem(Core.Settings.UnitFilePath);
+            // The combo columns of an earlier load are not generated ones, so they would stay.
+            advancedDataGridView1.Columns.Clear();
             advancedDataGridView1.DataSource = Units.Binding;
             // setup up combo boxes
             DataGridViewComboBoxColumn dgvcbx = new DataGridViewComboBoxColumn();
