@@ -1764,10 +1764,10 @@ namespace SRU_Toolkit
             // Every cell starts as null, so the string properties read null until set.
             _formattedData = new object[Core.UnitHeader.Count];
             Index = Core.UnitIndex++;
-            // A raw production item is marked with "-2" in the class slot, the same as the list
+            // A raw production item holds RAWPROD in the class slot, the same as the list
             // constructor.
             if (!unit)
-                _formattedData[2] = "-2";
+                _formattedData[2] = UnitId.RAWPROD;
         }
     }
 }

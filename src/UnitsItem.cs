@@ -135,11 +135,12 @@ namespace SRU_Toolkit
             Add(unit);
             var found = false;
             var id = unit.Index;
+            while (Exists(id)) id++;
             var i = 0;
             // Looks for a gap after a row whose next row's ID is not one higher. For example, IDs
-            // 1, 2, 5 give 3. The walk stops when i + 2 equals the row count, and the unit's index
-            // is used if no gap is found. The new unit's row is not in the table yet, so its own
-            // ID is not counted.
+            // 1, 2, 5 give 3. The walk stops when i + 2 equals the row count, and if no gap is
+            // found the first ID from the unit's index on that no row holds is used. The new
+            // unit's row is not in the table yet, so its own ID is not counted.
             while (!found)
             {
                 if ((i + 2) == UnitTable.Rows.Count)
@@ -191,6 +192,7 @@ namespace SRU_Toolkit
             unit.ID = "0";
             var found = false;
             var newId = unit.Index;
+            while (Exists(newId)) newId++;
             var i = 0;
             while (!found)
             {

@@ -186,6 +186,15 @@ namespace SRU_Toolkit.Tests
             Assert.Equal(9, lines.Length);
             Assert.All(lines.Where(l => !l.StartsWith("&&")), l => Assert.Equal(135, l.Split(',').Length));
             Assert.Single(lines, l => l.StartsWith("&&RAWPROD,"));
+
+            // With no gap in the IDs, the new unit and the clone still take IDs no row holds.
+            var noGap = Path.Combine(Environment.CurrentDirectory, "nogap.unit");
+            File.WriteAllLines(noGap, new[] { "&&UNITS", "1,A,0", "2,B,0", "3,C,0" });
+            var units = Load(noGap);
+            Answer(Button(Main(), "New Unit").PerformClick);
+            Select("3");
+            Answer(Button(Main(), "Clone Selected").PerformClick);
+            Assert.Equal(new[] { "1", "2", "3", "4", "5" }, units.UnitTable.Rows.Cast<DataRow>().Select(r => (string)r["ID"]).OrderBy(id => id));
         }
 
         [Fact]
@@ -193,10 +202,10 @@ namespace SRU_Toolkit.Tests
         {
             Load(UnitFile);
             Answer(Button(Main(), "New Prod").PerformClick);
-            Assert.Equal(UnitId.RAWPROD, new UnitItem(Row("4").ItemArray).ClassNum);
+            Assert.Equal("RAWPROD", Row("4")["ClassNum"]);
 
             var lines = Save().ToList();
-            Assert.True(lines.FindIndex(l => l.StartsWith("4,")) > lines.FindIndex(l => l.StartsWith("&&RAWPROD")));
+            Assert.True(lines.FindIndex(l => l.StartsWith("4,\"\",,")) > lines.FindIndex(l => l.StartsWith("&&RAWPROD")));
         }
 
         [Fact]
