@@ -209,6 +209,10 @@ namespace SRU_Toolkit
 
         private void saveUnitFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // Nothing is loaded, so there is nothing to save.
+            if (Units == null)
+                return;
+
             // select unit file to save
             saveFileDialog1.Title = String.Format("{0} - Open Unit File", Properties.Resources.ProgramTitle);
             saveFileDialog1.Filter = "unit files (*.unit)|*.unit";
@@ -239,10 +243,17 @@ namespace SRU_Toolkit
             this.Hide();
             save.Refresh();
 
-            Units.Save();
-            save.Close();
-            this.Show();
-            this.Activate();
+            // The main window comes back even when the save throws.
+            try
+            {
+                Units.Save();
+            }
+            finally
+            {
+                save.Close();
+                this.Show();
+                this.Activate();
+            }
 
         }
 

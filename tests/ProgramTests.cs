@@ -162,6 +162,11 @@ namespace SRU_Toolkit.Tests
         [Fact]
         public void SaveWritesBothSectionsThatLoadBackAsTheSameRows()
         {
+            // With nothing loaded, Save does nothing and the main window stays.
+            Main().Units = null;
+            Answer(() => Menu("Save Unit File"), Path.Combine(Environment.CurrentDirectory, "none.unit"));
+            Assert.True(Main().Visible);
+
             var before = Rows(Load(UnitFile));
             var lines = Save();
             Assert.StartsWith("// ID,Name,ClassNum,", lines[0]);
@@ -171,6 +176,13 @@ namespace SRU_Toolkit.Tests
             Assert.StartsWith("&&RAWPROD,", lines[5]);
             Assert.StartsWith("3,\"Oil Well\",,103,", lines[6]);
             Assert.Equal(before, Rows(Load(Core.Settings.UnitFilePath)));
+
+            // A save that fails still brings the main window back. The file is held open, as
+            // another program may hold it, and the overwrite prompt is left out.
+            ((SaveFileDialog)typeof(MainForm).GetField("saveFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main())).OverwritePrompt = false;
+            using (new FileStream(Core.Settings.UnitFilePath, FileMode.Open, FileAccess.Read, FileShare.None))
+                Assert.Throws<IOException>(() => Answer(() => Menu("Save Unit File"), Core.Settings.UnitFilePath));
+            Assert.True(Main().Visible);
         }
 
         [Fact]
