@@ -1710,9 +1710,9 @@ namespace SRU_Toolkit
             if (_formattedData == null)
             {
                 _formattedData = data.ToArray<object>();
-                // The class slot now holds a UnitId value rather than text. The ClassNum getter
-                // parses strings only, so any other content reads back as Blank.
-                _formattedData[2] = ClassNum;
+                // The class slot now holds the class name rather than the number. The ClassNum
+                // getter parses strings only, so it is stored as text.
+                _formattedData[2] = ClassNum.ToString();
             }
 
             // Each item takes the next index from the shared counter. Indexes must stay unique
@@ -1722,7 +1722,6 @@ namespace SRU_Toolkit
             // The tech requirement cells hold research IDs in the file but are shown as research
             // names. Save maps names back to IDs.
             var tech1 = Core.Research.Find(r => r.ID == TechReq1);
-            var tech2 = Core.Research.Find(r => r.ID == TechReq2);
             if (tech1 != null)
             {
                 TechReq1 = tech1.Name;
@@ -1730,10 +1729,11 @@ namespace SRU_Toolkit
             else
             {
                 // An ID with no matching research is registered with itself as its name. It then
-                // shows and saves unchanged, and later items with that ID resolve to the new
-                // entry.
+                // shows and saves unchanged, and the second cell and later items with that ID
+                // resolve to the new entry.
                 Core.Research.Add(new ResearchItem(TechReq1, TechReq1));
             }
+            var tech2 = Core.Research.Find(r => r.ID == TechReq2);
             if (tech2 != null)
             {
                 TechReq2 = tech2.Name;
@@ -1767,7 +1767,7 @@ namespace SRU_Toolkit
             // A raw production item holds RAWPROD in the class slot, the same as the list
             // constructor.
             if (!unit)
-                _formattedData[2] = UnitId.RAWPROD;
+                _formattedData[2] = UnitId.RAWPROD.ToString();
         }
     }
 }

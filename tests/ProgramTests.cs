@@ -134,6 +134,7 @@ namespace SRU_Toolkit.Tests
             var grid = Main().MainGrid;
             Assert.Equal(new[] { "3", "1", "2", "5" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
             Assert.Equal(new[] { "RAWPROD", "Infantry", "Recon", "Tank" }, units.UnitTable.Rows.Cast<DataRow>().Select(r => r["ClassNum"]));
+            Assert.Equal(new[] { "RAWPROD", "Infantry", "Recon", "Tank" }, units.Select(u => u.ClassNum.ToString()));
             Assert.Equal("Basic Infantry", Row("1")["TechReq1"]);
             Assert.Equal("Wheeled Vehicles", Row("2")["TechReq1"]);
             Assert.Equal("999", Row("2")["TechReq2"]);
@@ -215,6 +216,7 @@ namespace SRU_Toolkit.Tests
             Load(UnitFile);
             Answer(Button(Main(), "New Prod").PerformClick);
             Assert.Equal("RAWPROD", Row("4")["ClassNum"]);
+            Assert.False(Main().Units.Last().IsUnit);
 
             var lines = Save().ToList();
             Assert.True(lines.FindIndex(l => l.StartsWith("4,\"\",,")) > lines.FindIndex(l => l.StartsWith("&&RAWPROD")));
