@@ -138,12 +138,12 @@ namespace SRU_Toolkit
             while (Exists(id)) id++;
             var i = 0;
             // Looks for a gap after a row whose next row's ID is not one higher. For example, IDs
-            // 1, 2, 5 give 3. The walk stops when i + 2 equals the row count, and if no gap is
+            // 1, 2, 5 give 3. The walk stops when i + 2 reaches the row count, and if no gap is
             // found the first ID from the unit's index on that no row holds is used. The new
             // unit's row is not in the table yet, so its own ID is not counted.
             while (!found)
             {
-                if ((i + 2) == UnitTable.Rows.Count)
+                if ((i + 2) >= UnitTable.Rows.Count)
                 {
                     found = true;
                 }
@@ -196,7 +196,7 @@ namespace SRU_Toolkit
             var i = 0;
             while (!found)
             {
-                if ((i + 2) == UnitTable.Rows.Count)
+                if ((i + 2) >= UnitTable.Rows.Count)
                 {
                     found = true;
                 }

@@ -208,6 +208,16 @@ namespace SRU_Toolkit.Tests
             Select("3");
             Answer(Button(Main(), "Clone Selected").PerformClick);
             Assert.Equal(new[] { "1", "2", "3", "4", "5" }, units.UnitTable.Rows.Cast<DataRow>().Select(r => (string)r["ID"]).OrderBy(id => id));
+
+            // A file with one unit takes a new unit, and a clone, too.
+            File.WriteAllLines(noGap, new[] { "&&UNITS", "1,A,0" });
+            Load(noGap);
+            Answer(Button(Main(), "New Unit").PerformClick);
+            Assert.Equal(2, Main().Units.UnitTable.Rows.Count);
+            Load(noGap);
+            Select("1");
+            Answer(Button(Main(), "Clone Selected").PerformClick);
+            Assert.Equal("A", Row("2")["Name"]);
         }
 
         [Fact]
