@@ -7,5 +7,7 @@ namespace SRU_Toolkit
         public string ScenarioFilePath = "";
 
         public string UnitFilePath = "";
+
+        public string ResearchFilePath = "";
     }
 }

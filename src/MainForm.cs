@@ -118,6 +118,7 @@ namespace SRU_Toolkit
             if (String.IsNullOrEmpty(Core.Settings.UnitFilePath) || !Core.Settings.UnitFilePath.Contains("\\"))
             {
                 openFileDialog1.InitialDirectory = Core.Settings.SupremeRulerDirectory;
+                openFileDialog1.FileName = "";
             }
             else
             {
@@ -141,22 +142,27 @@ namespace SRU_Toolkit
             openFileDialog1.Filter = "research files (*.TTRX)|*.TTRX";
 
 
-            // The research dialog starts in the unit file's folder, because it reads the unit path
-            // and not a research path.
-            if (String.IsNullOrEmpty(Core.Settings.UnitFilePath) || !Core.Settings.UnitFilePath.Contains("\\"))
+            // The research dialog starts at the research file chosen last, as the unit dialog does,
+            // and neither offers the name of the file chosen in the other.
+            if (String.IsNullOrEmpty(Core.Settings.ResearchFilePath) || !Core.Settings.ResearchFilePath.Contains("\\"))
             {
                 openFileDialog1.InitialDirectory = Core.Settings.SupremeRulerDirectory;
+                openFileDialog1.FileName = "";
             }
             else
             {
-                openFileDialog1.InitialDirectory = Core.Settings.UnitFilePath.Substring(0, Core.Settings.UnitFilePath.LastIndexOf("\\"));
-                openFileDialog1.FileName = Core.Settings.UnitFilePath.Substring(Core.Settings.UnitFilePath.LastIndexOf("\\") + 1);
+                openFileDialog1.InitialDirectory = Core.Settings.ResearchFilePath.Substring(0, Core.Settings.ResearchFilePath.LastIndexOf("\\"));
+                openFileDialog1.FileName = Core.Settings.ResearchFilePath.Substring(Core.Settings.ResearchFilePath.LastIndexOf("\\") + 1);
             }
 
             advancedDataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                 return;
+
+            Core.Settings.ResearchFilePath = openFileDialog1.FileName;
+
+            Core.SaveXml(Properties.Resources.GlobalSettingsFilePath, Core.Settings);
 
             // setup the research filter
             Core.Research = new ResearchItems(openFileDialog1.FileName);
