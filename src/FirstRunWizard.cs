@@ -11,8 +11,8 @@ namespace SRU_Toolkit
         private IContainer components = null;
         private Label label1;
         private TextBox textBox1;
-        private Button button1;
-        private Button button2;
+        private Button browseButton;
+        private Button finishButton;
         private FolderBrowserDialog folderBrowserDialog1;
 
         public FirstRunWizard()
@@ -22,7 +22,7 @@ namespace SRU_Toolkit
             textBox1.Text = Core.Settings.SupremeRulerDirectory;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void browseButton_Click(object sender, EventArgs e)
         {
             // browse for the game directory
             folderBrowserDialog1.SelectedPath = textBox1.Text;
@@ -30,7 +30,7 @@ namespace SRU_Toolkit
                 textBox1.Text = folderBrowserDialog1.SelectedPath;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void finishButton_Click(object sender, EventArgs e)
         {
             // The wizard stays open until an existing folder is chosen.
             if (!Directory.Exists(textBox1.Text))
@@ -56,8 +56,8 @@ namespace SRU_Toolkit
         {
             label1 = new Label();
             textBox1 = new TextBox();
-            button1 = new Button();
-            button2 = new Button();
+            browseButton = new Button();
+            finishButton = new Button();
             folderBrowserDialog1 = new FolderBrowserDialog();
             SuspendLayout();
             // label1
@@ -70,28 +70,28 @@ namespace SRU_Toolkit
             textBox1.Name = "textBox1";
             textBox1.Size = new Size(460, 20);
             textBox1.TabIndex = 0;
-            // button1
-            button1.Location = new Point(478, 33);
-            button1.Name = "button1";
-            button1.Size = new Size(75, 23);
-            button1.TabIndex = 1;
-            button1.Text = "Browse";
-            button1.Click += new EventHandler(button1_Click);
-            // button2
-            button2.Location = new Point(478, 70);
-            button2.Name = "button2";
-            button2.Size = new Size(75, 23);
-            button2.TabIndex = 2;
-            button2.Text = "Finish";
-            button2.Click += new EventHandler(button2_Click);
+            // browseButton
+            browseButton.Location = new Point(478, 33);
+            browseButton.Name = "browseButton";
+            browseButton.Size = new Size(75, 23);
+            browseButton.TabIndex = 1;
+            browseButton.Text = "Browse";
+            browseButton.Click += new EventHandler(browseButton_Click);
+            // finishButton
+            finishButton.Location = new Point(478, 70);
+            finishButton.Name = "finishButton";
+            finishButton.Size = new Size(75, 23);
+            finishButton.TabIndex = 2;
+            finishButton.Text = "Finish";
+            finishButton.Click += new EventHandler(finishButton_Click);
             // FirstRunWizard
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(565, 105);
             Controls.Add(label1);
             Controls.Add(textBox1);
-            Controls.Add(button1);
-            Controls.Add(button2);
+            Controls.Add(browseButton);
+            Controls.Add(finishButton);
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             Name = "FirstRunWizard";
             StartPosition = FormStartPosition.CenterScreen;

@@ -20,18 +20,18 @@ namespace SRU_Toolkit
             this.configurationWizardToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.windowsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.loadScenarioToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadUnitFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveUnitFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.removeSelectedButton = new System.Windows.Forms.Button();
+            this.newProdButton = new System.Windows.Forms.Button();
+            this.cloneSelectedButton = new System.Windows.Forms.Button();
+            this.newUnitButton = new System.Windows.Forms.Button();
             this.advancedDataGridView1 = new ADGV.AdvancedDataGridView();
             this.menuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
@@ -45,7 +45,7 @@ namespace SRU_Toolkit
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
-            this.windowsToolStripMenuItem,
+            this.toolsToolStripMenuItem,
             this.aboutToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -82,23 +82,23 @@ namespace SRU_Toolkit
             this.exitToolStripMenuItem.Text = "Exit";
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
-            // windowsToolStripMenuItem
+            // toolsToolStripMenuItem
             // 
-            this.windowsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem3,
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.loadScenarioToolStripMenuItem,
             this.loadUnitFileToolStripMenuItem,
             this.saveUnitFileToolStripMenuItem});
-            this.windowsToolStripMenuItem.Name = "windowsToolStripMenuItem";
-            this.windowsToolStripMenuItem.Size = new System.Drawing.Size(47, 20);
-            this.windowsToolStripMenuItem.Text = "Tools";
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Size = new System.Drawing.Size(47, 20);
+            this.toolsToolStripMenuItem.Text = "Tools";
             // 
-            // toolStripMenuItem3
+            // loadScenarioToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(148, 22);
-            this.toolStripMenuItem3.Text = "Load Scenario";
-            this.toolStripMenuItem3.Visible = false;
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click_1);
+            this.loadScenarioToolStripMenuItem.Name = "loadScenarioToolStripMenuItem";
+            this.loadScenarioToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.loadScenarioToolStripMenuItem.Text = "Load Scenario";
+            this.loadScenarioToolStripMenuItem.Visible = false;
+            this.loadScenarioToolStripMenuItem.Click += new System.EventHandler(this.loadScenarioToolStripMenuItem_Click);
             // 
             // loadUnitFileToolStripMenuItem
             // 
@@ -135,10 +135,10 @@ namespace SRU_Toolkit
             // 
             // splitContainer1.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.button4);
-            this.splitContainer1.Panel1.Controls.Add(this.button3);
-            this.splitContainer1.Panel1.Controls.Add(this.button2);
-            this.splitContainer1.Panel1.Controls.Add(this.button1);
+            this.splitContainer1.Panel1.Controls.Add(this.newProdButton);
+            this.splitContainer1.Panel1.Controls.Add(this.removeSelectedButton);
+            this.splitContainer1.Panel1.Controls.Add(this.cloneSelectedButton);
+            this.splitContainer1.Panel1.Controls.Add(this.newUnitButton);
             // 
             // splitContainer1.Panel2
             // 
@@ -147,45 +147,45 @@ namespace SRU_Toolkit
             this.splitContainer1.SplitterDistance = 25;
             this.splitContainer1.TabIndex = 1;
             // 
-            // button3
+            // removeSelectedButton
             // 
-            this.button3.Location = new System.Drawing.Point(178, 3);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(109, 23);
-            this.button3.TabIndex = 2;
-            this.button3.Text = "Remove Selected";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.removeSelectedButton.Location = new System.Drawing.Point(178, 3);
+            this.removeSelectedButton.Name = "removeSelectedButton";
+            this.removeSelectedButton.Size = new System.Drawing.Size(109, 23);
+            this.removeSelectedButton.TabIndex = 2;
+            this.removeSelectedButton.Text = "Remove Selected";
+            this.removeSelectedButton.UseVisualStyleBackColor = true;
+            this.removeSelectedButton.Click += new System.EventHandler(this.removeSelectedButton_Click);
             // 
-            // button4
+            // newProdButton
             // 
-            this.button4.Location = new System.Drawing.Point(293, 3);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(75, 23);
-            this.button4.TabIndex = 3;
-            this.button4.Text = "New Prod";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.newProdButton.Location = new System.Drawing.Point(293, 3);
+            this.newProdButton.Name = "newProdButton";
+            this.newProdButton.Size = new System.Drawing.Size(75, 23);
+            this.newProdButton.TabIndex = 3;
+            this.newProdButton.Text = "New Prod";
+            this.newProdButton.UseVisualStyleBackColor = true;
+            this.newProdButton.Click += new System.EventHandler(this.newProdButton_Click);
             // 
-            // button2
+            // cloneSelectedButton
             // 
-            this.button2.Location = new System.Drawing.Point(84, 3);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(88, 23);
-            this.button2.TabIndex = 1;
-            this.button2.Text = "Clone Selected";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.cloneSelectedButton.Location = new System.Drawing.Point(84, 3);
+            this.cloneSelectedButton.Name = "cloneSelectedButton";
+            this.cloneSelectedButton.Size = new System.Drawing.Size(88, 23);
+            this.cloneSelectedButton.TabIndex = 1;
+            this.cloneSelectedButton.Text = "Clone Selected";
+            this.cloneSelectedButton.UseVisualStyleBackColor = true;
+            this.cloneSelectedButton.Click += new System.EventHandler(this.cloneSelectedButton_Click);
             // 
-            // button1
+            // newUnitButton
             // 
-            this.button1.Location = new System.Drawing.Point(3, 3);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "New Unit";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.newUnitButton.Location = new System.Drawing.Point(3, 3);
+            this.newUnitButton.Name = "newUnitButton";
+            this.newUnitButton.Size = new System.Drawing.Size(75, 23);
+            this.newUnitButton.TabIndex = 0;
+            this.newUnitButton.Text = "New Unit";
+            this.newUnitButton.UseVisualStyleBackColor = true;
+            this.newUnitButton.Click += new System.EventHandler(this.newUnitButton_Click);
             // 
             // advancedDataGridView1
             // 
@@ -228,21 +228,21 @@ namespace SRU_Toolkit
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem windowsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem configurationWizardToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem loadScenarioToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem loadUnitFileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem saveUnitFileToolStripMenuItem;
         private System.Windows.Forms.SplitContainer splitContainer1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button newUnitButton;
         private ADGV.AdvancedDataGridView advancedDataGridView1;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button cloneSelectedButton;
+        private System.Windows.Forms.Button removeSelectedButton;
+        private System.Windows.Forms.Button newProdButton;
     }
 }

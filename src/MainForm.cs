@@ -80,7 +80,7 @@ namespace SRU_Toolkit
             Application.Exit();
         }
 
-        private void toolStripMenuItem3_Click_1(object sender, EventArgs e)
+        private void loadScenarioToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // select scenario file to load
             openFileDialog1.Title = String.Format("{0} - Open Scenario File", Properties.Resources.ProgramTitle);
@@ -276,7 +276,7 @@ namespace SRU_Toolkit
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void newUnitButton_Click(object sender, EventArgs e)
         {
             // With no file loaded, the load dialogs run first. If the user cancels, Units is still
             // null and the second check stops here.
@@ -297,7 +297,7 @@ namespace SRU_Toolkit
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void cloneSelectedButton_Click(object sender, EventArgs e)
         {
             // clone the selected unit
             if (this.advancedDataGridView1.SelectedRows.Count < 1)
@@ -318,7 +318,7 @@ namespace SRU_Toolkit
 
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void removeSelectedButton_Click(object sender, EventArgs e)
         {
             // delete
             if (this.advancedDataGridView1.SelectedRows.Count < 1)
@@ -334,7 +334,7 @@ namespace SRU_Toolkit
             Units.UnitTable.Rows.Remove(dr);
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void newProdButton_Click(object sender, EventArgs e)
         {
             if (Units == null)
             {

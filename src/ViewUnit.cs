@@ -9,7 +9,7 @@ namespace SRU_Toolkit
     {
         private IContainer components = null;
         private PropertyGrid propertyGrid1;
-        private Button button1;
+        private Button saveButton;
         private UnitItem unit;
 
         public ViewUnit(UnitItem unit)
@@ -20,7 +20,7 @@ namespace SRU_Toolkit
             propertyGrid1.SelectedObject = unit;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void saveButton_Click(object sender, EventArgs e)
         {
             // The ClassNum setter stores the class number, while the table holds the class name.
             unit.FormattedData[2] = unit.ClassNum.ToString();
@@ -40,7 +40,7 @@ namespace SRU_Toolkit
         private void InitializeComponent()
         {
             propertyGrid1 = new PropertyGrid();
-            button1 = new Button();
+            saveButton = new Button();
             SuspendLayout();
             // propertyGrid1
             propertyGrid1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -48,20 +48,20 @@ namespace SRU_Toolkit
             propertyGrid1.Name = "propertyGrid1";
             propertyGrid1.Size = new Size(400, 500);
             propertyGrid1.TabIndex = 0;
-            // button1
-            button1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            button1.Location = new Point(337, 518);
-            button1.Name = "button1";
-            button1.Size = new Size(75, 23);
-            button1.TabIndex = 1;
-            button1.Text = "Save";
-            button1.Click += new EventHandler(button1_Click);
+            // saveButton
+            saveButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            saveButton.Location = new Point(337, 518);
+            saveButton.Name = "saveButton";
+            saveButton.Size = new Size(75, 23);
+            saveButton.TabIndex = 1;
+            saveButton.Text = "Save";
+            saveButton.Click += new EventHandler(saveButton_Click);
             // ViewUnit
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(424, 553);
             Controls.Add(propertyGrid1);
-            Controls.Add(button1);
+            Controls.Add(saveButton);
             Name = "ViewUnit";
             StartPosition = FormStartPosition.CenterScreen;
             ResumeLayout(false);
