@@ -268,10 +268,10 @@ namespace SRU_Toolkit
             // Only right-clicks on data rows open the viewer; a header row has a RowIndex of -1.
             if (e.Button == System.Windows.Forms.MouseButtons.Right && e.RowIndex >= 0)
             {
-                DataGridViewTextBoxCell i = this.advancedDataGridView1.Rows[e.RowIndex].Cells[135] as DataGridViewTextBoxCell;
+                DataGridViewTextBoxCell dgvtbx = this.advancedDataGridView1.Rows[e.RowIndex].Cells[135] as DataGridViewTextBoxCell;
                 // The viewer gets a fresh UnitItem built from the row values, so edits reach the
                 // table only through the UpdateUnit event.
-                ViewUnit vu = new ViewUnit(new UnitItem(Units.UnitTable.Rows.Find(i.FormattedValue).ItemArray));
+                ViewUnit vu = new ViewUnit(new UnitItem(Units.UnitTable.Rows.Find(dgvtbx.FormattedValue).ItemArray));
                 vu.Show();
             }
         }
@@ -307,10 +307,10 @@ namespace SRU_Toolkit
             if (advancedDataGridView1.SelectedRows.Count > 1)
                 return;
 
-            DataGridViewTextBoxCell i = this.advancedDataGridView1.SelectedRows[0].Cells[135] as DataGridViewTextBoxCell;
+            DataGridViewTextBoxCell dgvtbx = this.advancedDataGridView1.SelectedRows[0].Cells[135] as DataGridViewTextBoxCell;
             // The row is looked up by the key in the hidden column, so it is found even when the
             // grid is sorted or filtered.
-            DataRow dr = Units.UnitTable.Rows.Find(i.FormattedValue);
+            DataRow dr = Units.UnitTable.Rows.Find(dgvtbx.FormattedValue);
 
             UnitItem new_unit = this.Units.CloneUnit(new UnitItem(dr.ItemArray));
 

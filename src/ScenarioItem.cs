@@ -82,12 +82,12 @@ namespace SRU_Toolkit
                         // lowercased and have their quotes stripped.
                         var split = line.Split(',');
                         string filename = split[0].Trim().ToLower().Replace("\"", string.Empty);
-                        string urlm1 = string.Empty;
+                        string folder = string.Empty;
                         // A line with no comma has no second part. The prefix then stays empty and
                         // the path is just the file name.
                         try
                         {
-                            urlm1 = split[1].Trim().ToLower().Replace("\"", string.Empty);
+                            folder = split[1].Trim().ToLower().Replace("\"", string.Empty);
                         }
                         catch { }
                         // The text after the first dot picks the target property. A file name with
@@ -97,22 +97,22 @@ namespace SRU_Toolkit
                         switch (filename.Split('.')[1])
                         {
                             case "cvp":
-                                PathCvp = string.Format("{0}{1}", urlm1, filename);
+                                PathCvp = string.Format("{0}{1}", folder, filename);
                                 break;
                             case "unit":
-                                PathUnit = string.Format("{0}{1}", urlm1, filename);
+                                PathUnit = string.Format("{0}{1}", folder, filename);
                                 break;
                             case "regionincl":
-                                PathRegionIncl = string.Format("{0}{1}", urlm1, filename);
+                                PathRegionIncl = string.Format("{0}{1}", folder, filename);
                                 break;
                             case "oof":
-                                PathOof = string.Format("{0}{1}", urlm1, filename);
+                                PathOof = string.Format("{0}{1}", folder, filename);
                                 break;
                             case "oob":
-                                PathOob = string.Format("{0}{1}", urlm1, filename);
+                                PathOob = string.Format("{0}{1}", folder, filename);
                                 break;
                             case "ttrx":
-                                PathTtrxFile = string.Format("{0}{1}", urlm1, filename);
+                                PathTtrxFile = string.Format("{0}{1}", folder, filename);
                                 break;
                             default:
                                 continue;

@@ -149,18 +149,18 @@ namespace SRU_Toolkit
                 }
                 else
                 {
-                    var next = 0;
-                    var afterNext = 0;
-                    var parsed = int.TryParse(UnitTable.Rows[i].ItemArray[0] as string, out next);
-                    var parsed2 = int.TryParse(UnitTable.Rows[i + 1].ItemArray[0] as string, out afterNext);
-                    if (parsed && parsed2)
+                    var rowId = 0;
+                    var nextRowId = 0;
+                    var parsed = int.TryParse(UnitTable.Rows[i].ItemArray[0] as string, out rowId);
+                    var nextParsed = int.TryParse(UnitTable.Rows[i + 1].ItemArray[0] as string, out nextRowId);
+                    if (parsed && nextParsed)
                     {
-                        if ((next + 1) != afterNext)
+                        if ((rowId + 1) != nextRowId)
                         {
-                            if (!Exists(next + 1))
+                            if (!Exists(rowId + 1))
                             {
                                 found = true;
-                                id = next + 1;
+                                id = rowId + 1;
                             }
                         }
                     }
@@ -202,18 +202,18 @@ namespace SRU_Toolkit
                 }
                 else
                 {
-                    var next = 0;
-                    var afterNext = 0;
-                    var parsed = int.TryParse(UnitTable.Rows[i].ItemArray[0] as string, out next);
-                    var parsed2 = int.TryParse(UnitTable.Rows[i + 1].ItemArray[0] as string, out afterNext);
-                    if (parsed && parsed2)
+                    var rowId = 0;
+                    var nextRowId = 0;
+                    var parsed = int.TryParse(UnitTable.Rows[i].ItemArray[0] as string, out rowId);
+                    var nextParsed = int.TryParse(UnitTable.Rows[i + 1].ItemArray[0] as string, out nextRowId);
+                    if (parsed && nextParsed)
                     {
-                        if ((next + 1) != afterNext)
+                        if ((rowId + 1) != nextRowId)
                         {
-                            if (!Exists(next + 1))
+                            if (!Exists(rowId + 1))
                             {
                                 found = true;
-                                newId = next + 1;
+                                newId = rowId + 1;
                             }
                         }
                     }
