@@ -1690,13 +1690,13 @@ namespace SRU_Toolkit
         /// <param name="unit">if set to <c>true</c> [unit].</param>
         public UnitItem(List<string> data, bool unit = true)
         {
-            // An empty class cell becomes "-1" so the class can still be parsed.
+            // An empty class cell becomes the number of Blank so the class can still be parsed.
             if (string.IsNullOrEmpty(data[2]))
-                data[2] = "-1";
-            // Raw production lines always get "-2", whatever the file holds in the class cell, so
-            // IsUnit is false for them.
+                data[2] = ((int) UnitId.Blank).ToString();
+            // Raw production lines always get the number of RAWPROD, whatever the file holds in the
+            // class cell, so IsUnit is false for them.
             if (!unit)
-                data[2] = "-2";
+                data[2] = ((int) UnitId.RAWPROD).ToString();
             // Pads the row to one short of the header width, so the index appended next lands in
             // the last column. For example, with 136 headers the row is padded to 135 cells and
             // the index goes into slot 135. This changes the caller's list in place, so the loaded

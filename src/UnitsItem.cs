@@ -253,8 +253,7 @@ namespace SRU_Toolkit
                 for (int i = 0; i != UnitTable.Rows.Count; i++)
                 {
                     var unit = UnitTable.Rows[i].ItemArray;
-                    var tempUnit = new UnitItem(unit);
-                    if (tempUnit.IsUnit)
+                    if (new UnitItem(unit).IsUnit)
                     {
                         // The last cell, the index, is skipped. The second-to-last cell is written
                         // without a trailing comma.
@@ -301,8 +300,7 @@ namespace SRU_Toolkit
                 for (int i = 0; i != UnitTable.Rows.Count; i++)
                 {
                     var unit = UnitTable.Rows[i].ItemArray;
-                    var tempUnit = new UnitItem(unit);
-                    if (!tempUnit.IsUnit)
+                    if (!new UnitItem(unit).IsUnit)
                     {
                         for (int j = 0; j != unit.Length - 1; j++)
                         {
